@@ -18,15 +18,14 @@ public class Explode : MonoBehaviour {
             if (other.collider.gameObject.GetComponent("EnemyFiring"))
             {
                 other.collider.gameObject.GetComponent<EnemyFiring>().destroyEnemy();
+                AS_Bullet.killedEnemies++;
             }
             else if (other.collider.gameObject.GetComponent("PatrolBehavior"))
             {
                 other.collider.gameObject.GetComponent<PatrolBehavior>().destroyEnemy();
+                AS_Bullet.killedEnemies++;
             }
             
-            // Counted for any Enemy tag, even when neither component was found and nothing was
-            // destroyed.
-            AS_Bullet.killedEnemies++;
         }
         if (other.gameObject.tag == "Enemy1" )
         {

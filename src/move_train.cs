@@ -1,6 +1,6 @@
 using UnityEngine;
 //moving the train
-public class moveTrain : MonoBehaviour {
+public class move_train : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () 
