@@ -10,7 +10,7 @@ public class SceneTests
     public SceneTests() => PlayerLoop.NewScene();
 
     // Entries start on and off by turns, so that both switching on and switching off show.
-    internal static GameObject[] Objects(int count)
+    static GameObject[] Objects(int count)
     {
         var objects = Enumerable.Range(0, count).Select(i => new GameObject("entry" + i)).ToArray();
         for (var i = 0; i < count; i++)

@@ -46,11 +46,7 @@ namespace UnityEngine
                     behaviour.Call("Start");
                 }
             }
-            foreach (var behaviour in Behaviours())
-            {
-                if (behaviour.started && behaviour.Runs)
-                    behaviour.Call("Update");
-            }
+            CallStarted("Update");
             var due = invokes.Where(i => i.due <= Time.time).OrderBy(i => i.due).ToList();
             invokes.RemoveAll(i => i.due <= Time.time);
             foreach (var (behaviour, method, _) in due)
@@ -58,11 +54,7 @@ namespace UnityEngine
                 if (behaviour.Runs)
                     behaviour.Call(method);
             }
-            foreach (var behaviour in Behaviours())
-            {
-                if (behaviour.started && behaviour.Runs)
-                    behaviour.Call("OnGUI");
-            }
+            CallStarted("OnGUI");
             GUI.click = null;
         }
 
@@ -74,6 +66,15 @@ namespace UnityEngine
             foreach (var gameObject in GameObject.scene.ToArray())
                 Object.Destroy(gameObject);
             invokes.Clear();
+        }
+
+        static void CallStarted(string method)
+        {
+            foreach (var behaviour in Behaviours())
+            {
+                if (behaviour.started && behaviour.Runs)
+                    behaviour.Call(method);
+            }
         }
 
         static MonoBehaviour[] Behaviours() => GameObject.scene.ToArray().SelectMany(o => o.components.OfType<MonoBehaviour>()).ToArray();
