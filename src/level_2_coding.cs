@@ -7,7 +7,7 @@ public class level_2_coding : MonoBehaviour {
 	public GameObject[] success;
 	public GUIStyle font;
 	public bool free;
-	bool yes2;
+	bool showBanner;
 	public GameObject[] off_arrows;
 	public Texture background;
 	public GUIStyle ok;
@@ -21,7 +21,7 @@ public class level_2_coding : MonoBehaviour {
 	void Start () {
 	// okk is static and outlives the scene, so it is cleared here.
 	okk=false;
-		yes2= false;
+		showBanner= false;
 		success[0].SetActive(false);
 		success[1].SetActive(false);
 		
@@ -30,7 +30,7 @@ public class level_2_coding : MonoBehaviour {
 	
 		void complete(){
 		success[1].SetActive(true);
-		yes2= false;
+		showBanner= false;
 		
 		okk=false;
 		
@@ -49,7 +49,7 @@ public class level_2_coding : MonoBehaviour {
 				
 				
 				if(GameObject.Find("separate").GetComponent<move_train>().enabled){
-					yes2=true;
+					showBanner=true;
 					off_arrows[0].SetActive(false);
 				okk=true;
 				}
@@ -68,7 +68,7 @@ public class level_2_coding : MonoBehaviour {
 
 		
 		
-		if (yes2==true){
+		if (showBanner==true){
 			
 			
 			GUI.DrawTexture(new Rect(112, (originalHeight/2)-70, 800, 110), background);
@@ -94,7 +94,7 @@ public class level_2_coding : MonoBehaviour {
 					
 					success[1].SetActive(true);
 					okk=false;
-					yes2= false;
+					showBanner= false;
 				}
 				}
 				

@@ -19,7 +19,7 @@ public class level_3_codong : MonoBehaviour {
     public Texture background;
     public GUIStyle ok;
     
-    bool yes3;
+    bool showBanner;
     
     public GameObject pasue;
     /// <summary>
@@ -31,7 +31,7 @@ public class level_3_codong : MonoBehaviour {
     // Use this for initialization
     void Start () 
     {
-        yes3 = false;
+        showBanner = false;
         okk = false;
         // Both banners start hidden, so success needs at least two entries.
         success[0].SetActive(false);
@@ -47,7 +47,7 @@ public class level_3_codong : MonoBehaviour {
     {
         success [1].SetActive (true);
         okk = false;
-        yes3 = false;
+        showBanner = false;
     }
     void OnTriggerEnter(Collider other)
     {
@@ -64,7 +64,7 @@ public class level_3_codong : MonoBehaviour {
                 GameObject.Find("train_for_level3").GetComponent<move_train>().enabled = true;
                 if (GameObject.Find("train_for_level3").GetComponent<move_train>().enabled == true)
                 {
-                    yes3 = true;
+                    showBanner = true;
                     off_arrows[0].SetActive(false); 
                     okk = true;
                 }
@@ -90,11 +90,11 @@ public class level_3_codong : MonoBehaviour {
        
         
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
-        if (yes3 == true)
+        if (showBanner == true)
        {
             GUI.DrawTexture(new Rect(112f, originalHeight / 2 - 70, 800f, 110), background);
             GUI.Label(new Rect(150, originalHeight / 2 - 40, 100f, 100f), "That's great. No more military vehicles for them.", font);
-            Debug.Log("That's great. No more military vehicles for them." + yes3);
+            Debug.Log("That's great. No more military vehicles for them." + showBanner);
         }
         if (okk == true)
         {
@@ -109,7 +109,7 @@ public class level_3_codong : MonoBehaviour {
                 print("touching");
                 success[1].SetActive(true);
                 okk = false;
-                yes3 = false;
+                showBanner = false;
             }
         }
         GUI.matrix = svMat; // restore matrix before returning

@@ -22,13 +22,13 @@ public class level_4_codong : MonoBehaviour {
     public static bool okk;
 
     
-    bool yes3;
+    bool showBanner;
     public GameObject pasue;
     public float originalWidth = 1024f; // Define here the original resolution
     public float originalHeight = 768f;
     // Use this for initialization
     void Start () {
-        yes3 = false;
+        showBanner = false;
         okk = false;
         success[0].SetActive(false);
         success[1].SetActive (false);
@@ -42,7 +42,7 @@ public class level_4_codong : MonoBehaviour {
     void complete()
     {
         success [1].SetActive (true);
-        yes3 = false;
+        showBanner = false;
         okk = false;
     }
     void OnTriggerEnter(Collider other)
@@ -58,7 +58,7 @@ public class level_4_codong : MonoBehaviour {
                 GameObject.Find("train_for_4").GetComponent<move_train>().enabled = true;
                 if(GameObject.Find("train_for_4").GetComponent<move_train>().enabled==true)
                 {
-                    yes3 = true;
+                    showBanner = true;
                     okk = true;
                     off_arrows[0].SetActive(false);
                 }
@@ -78,7 +78,7 @@ public class level_4_codong : MonoBehaviour {
         // substitute matrix - only scale is altered from standard
        
         GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
-        if (yes3 == true)
+        if (showBanner == true)
         {
             GUI.DrawTexture(new Rect(112f, originalHeight / 2 - 70, 800f, 110), background);
             // The pasue object is hidden on every GUI pass while the banner shows and is never
@@ -97,7 +97,7 @@ public class level_4_codong : MonoBehaviour {
                 print("touching");
                 success[1].SetActive(true);
                 okk = false;
-                yes3 = false;
+                showBanner = false;
             }
         }
         GUI.matrix = svMat; // restore matrix before returning
