@@ -13,9 +13,8 @@ public class LookTowars : MonoBehaviour {
         player = GameObject.Find("Main Camera").transform;
         
         // Look at the target.
-        var rot = Quaternion.LookRotation(player.position - transform.position);
-       // Points the forward axis at the camera each frame, so markers always face the view.
-       transform.rotation = rot;
+        // Points the forward axis at the camera each frame, so markers always face the view.
+        transform.rotation = Quaternion.LookRotation(player.position - transform.position);
        
     }
 }
